@@ -32,7 +32,7 @@ public class KaraokeScript : MonoBehaviour {
 		}
 
 		if (Input.anyKey) { //if at least a key is being held down
-			if ((holdTimer) < (maxHoldTimer) && (holdTimer) > 0) {
+			if (holdTimer < maxHoldTimer && holdTimer > 0) {
 				holdTimer += Time.deltaTime;
 			} 
 			if (holdTimer >= maxHoldTimer) {
