@@ -16,8 +16,7 @@ public class KaraokeScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GameObject music = GameObject.Find ("Music");
-		MusicScript td = music.GetComponent<MusicScript>();
-		omegaY = td.maxMusicTimer / 2; 
+		omegaY = music.GetComponent<MusicScript>().maxMusicTimer / 2;
 	}
 
 	public void Update () {
