@@ -1,4 +1,3 @@
-// The start: does Unity's part.
 using System;
 using UnityEngine;
 
